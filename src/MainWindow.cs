@@ -69,8 +69,8 @@ namespace testTimeControl {
                         this.minSB.Begin();
                     }
 
-                    // The hour storyboard restarts on every tick while min is 0, not just once.
-                    if (this.min == 0) 
+                    // At the start of each hour the hour ring storyboard restarts from zero.
+                    if (this.min == 0 && this.sec == 0) 
                     {
                         this.hourSB.Begin();
                     }
